@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public static class Initiate
+{
+	public static void Fade(string scene, Color col, float damp)
+	{
+		// Every call makes a separate Fader; start is set last, after the other fields.
+		GameObject gameObject = new GameObject();
+		gameObject.name = "Fader";
+		gameObject.AddComponent<Fader>();
+		Fader component = gameObject.GetComponent<Fader>();
+		component.fadeDamp = damp;
+		component.fadeScene = scene;
+		component.fadeColor = col;
+		component.start = true;
+	}
+}

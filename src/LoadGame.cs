@@ -1,0 +1,24 @@
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.SceneManagement;
+
+public class LoadGame : MonoBehaviour
+{
+    public Button yourButton;
+
+    void Start()
+    {
+        Button btn = yourButton.GetComponent<Button>();
+        btn.onClick.AddListener(TaskOnClick);
+    }
+
+    void TaskOnClick()
+    {
+        // Level holds a build index; if it was never saved, GetInt returns 0.
+        SceneManager.LoadScene(PlayerPrefs.GetInt("Level"));
+        Debug.Log("Game Loaded");
+
+        PlayerPrefs.GetInt("Level", 1);
+    }
+
+}

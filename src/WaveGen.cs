@@ -1,0 +1,36 @@
+using UnityEngine;
+
+public class WaveGen : MonoBehaviour
+{
+	private Vector3[] baseHeight;
+
+	private float scale = 0.1f;
+
+	private float speed = 1f;
+
+	private float noiseStrength = 1f;
+
+	private float noiseWalk = 1f;
+
+	private void Update()
+	{
+		Mesh mesh = base.GetComponent<MeshFilter>().mesh;
+		// The original vertices are stored once, so offsets never build up across frames.
+		if (this.baseHeight == null)
+		{
+			this.baseHeight = mesh.vertices;
+		}
+		Vector3[] array = new Vector3[this.baseHeight.Length];
+		for (int i = 0; i < array.Length; i++)
+		{
+			Vector3 vector = this.baseHeight[i];
+			vector.y += Mathf.Sin(Time.time * this.speed + this.baseHeight[i].x + this.baseHeight[i].y + this.baseHeight[i].z) * this.scale;
+			// Perlin noise adds roughly 0 to noiseStrength upward, so the surface rises on
+			// average.
+			vector.y += Mathf.PerlinNoise(this.baseHeight[i].x + this.noiseWalk, this.baseHeight[i].y + Mathf.Sin(Time.time * 0.1f)) * this.noiseStrength;
+			array[i] = vector;
+		}
+		mesh.vertices = array;
+		mesh.RecalculateNormals();
+	}
+}

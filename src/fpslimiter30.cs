@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class fpslimiter30 : MonoBehaviour
+{
+
+    // Use this for initialization
+    void Awake()
+    {
+        // Requests 60 frames per second; the setting is global and lasts across scenes.
+        Application.targetFrameRate = 60;
+    }
+}
