@@ -14,6 +14,12 @@ public class Fader : MonoBehaviour
     public Color fadeColor;
     bool isFadeIn = false;
 
+    void Start()
+    {
+        // Kept across the load so that it can clear the cover in the new scene.
+        DontDestroyOnLoad(gameObject);
+    }
+
     void Update()
     {
         if (!start)
@@ -28,8 +34,6 @@ public class Fader : MonoBehaviour
             {
                 alpha = 1f;
                 isFadeIn = true;
-                // Kept across the load so that it can clear the cover in the new scene.
-                DontDestroyOnLoad(gameObject);
                 SceneManager.LoadScene(fadeScene);
             }
         }
