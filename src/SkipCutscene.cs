@@ -7,8 +7,8 @@ public class SkipCutscene : MonoBehaviour
 
 	private void Update()
 	{
-		// True on every frame Submit is held, so each held frame calls Fade again.
-		if (Input.GetButton("Submit"))
+		// True only in the frame Submit goes down, so one press starts one fade.
+		if (Input.GetButtonDown("Submit"))
 		{
 			Initiate.Fade(this.destinationScene, Color.black, 1f);
 		}
