@@ -6,7 +6,7 @@ public class fpslimiter30 : MonoBehaviour
     // Use this for initialization
     void Awake()
     {
-        // Requests 60 frames per second; the setting is global and lasts across scenes.
-        Application.targetFrameRate = 60;
+        // Caps at 30 frames per second; the setting is global and lasts across scenes.
+        Application.targetFrameRate = 30;
     }
 }
