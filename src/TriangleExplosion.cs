@@ -6,7 +6,8 @@ using UnityEngine;
 public class TriangleExplosion : MonoBehaviour
 {
 	/// <summary>
-	/// Builds one physics object per triangle, then hides this renderer.
+	/// Builds one physics object per triangle, then hides this renderer; with destroy, it also
+	/// destroys this GameObject.
 	/// </summary>
 	public IEnumerator SplitMesh(bool destroy)
 	{
@@ -99,6 +100,10 @@ public class TriangleExplosion : MonoBehaviour
 			}
 		}
 		base.GetComponent<Renderer>().enabled = false;
+		if (destroy)
+		{
+			UnityEngine.Object.Destroy(base.gameObject);
+		}
 		yield break;
 	}
 }
