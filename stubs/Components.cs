@@ -47,7 +47,7 @@ namespace UnityEngine
 
     public struct RaycastHit
     {
-        public Collider collider;
+        internal Collider collider;
     }
 
     public static class Physics
