@@ -40,7 +40,7 @@ public class DialogueLvl11 : MonoBehaviour
             // until the color is set back to white further down.
             GetComponent<Text>().color = Color.red;
             // Each step waits 1 second, so the countdown takes one second per shown number. With
-            // the first number appearing after 9 seconds, "0." shows at about 28 seconds.
+            // the first number appearing after 9 seconds, "0." shows at about 29 seconds.
             flashingText.text = "20.";
             // Timer plays once per step. If the clip is longer than 1 second, the ticks overlap.
             audioSource.PlayOneShot(Timer, 1.0f);
@@ -49,6 +49,9 @@ public class DialogueLvl11 : MonoBehaviour
             audioSource.PlayOneShot(Timer, 1.0f);
             yield return new WaitForSeconds(1);
             flashingText.text = "18.";
+            audioSource.PlayOneShot(Timer, 1.0f);
+            yield return new WaitForSeconds(1);
+            flashingText.text = "17.";
             audioSource.PlayOneShot(Timer, 1.0f);
             yield return new WaitForSeconds(1);
             flashingText.text = "16.";

@@ -53,7 +53,7 @@ public class DialogueLvl13 : MonoBehaviour
             flashingText.text = "18.";
             audioSource.PlayOneShot(Timer, 1.0f);
             yield return new WaitForSeconds(1);
-            flashingText.text = "16.";
+            flashingText.text = "17.";
             audioSource.PlayOneShot(Timer, 1.0f);
             yield return new WaitForSeconds(1);
             // Restores white before the later lines. Otherwise they would keep the red color.

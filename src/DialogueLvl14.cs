@@ -35,8 +35,7 @@ public class DialogueLvl14 : MonoBehaviour
             yield return new WaitForSeconds(6);
             flashingText.text = "THIS IS NOT RIGHT";
             audioSource.PlayOneShot(XtraBlackTalk, 1.0f);
-            // There is no wait between setting this text and clearing it, so it is replaced within
-            // the same frame and only its clip is heard.
+            yield return new WaitForSeconds(3);
             flashingText.text = string.Empty;
             yield return new WaitForSeconds(1);
             flashingText.text = "WHY IS EVERYTHING LIKE THIS";

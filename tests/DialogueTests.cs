@@ -39,12 +39,15 @@ public class DialogueTests : GameTest
     {
         Speaker(out Text nine, out _).AddComponent<DialogueLvl9>();
         Speaker(out Text eleven, out _).AddComponent<DialogueLvl11>();
+        Speaker(out Text fourteen, out _).AddComponent<DialogueLvl14>();
         GameObject flash = new GameObject("ScreenFlash");
         flash.SetActive(false);
         Speaker(out _, out _).AddComponent<DialogueLvl19>().ScreenFlash = flash;
 
         RunTo(3.1f);
         Assert.Equal("Wow! " + System.Environment.UserName + "!", nine.text);
+        RunTo(6.1f);
+        Assert.Equal("THIS IS NOT RIGHT", fourteen.text);
         RunTo(9.1f);
         Assert.Equal("20.", eleven.text);
         Assert.Equal(Color.red, eleven.color);
@@ -54,10 +57,10 @@ public class DialogueTests : GameTest
         Assert.True(flash.activeSelf);
         RunTo(18.4f);
         Assert.False(flash.activeSelf);
-        RunTo(28.1f);
+        RunTo(29.1f);
         Assert.Equal("0.", eleven.text);
         Assert.Equal(Color.red, eleven.color);
-        RunTo(29.1f);
+        RunTo(30.1f);
         Assert.Equal(Color.white, eleven.color);
     }
 
