@@ -14,8 +14,8 @@ public class LoadGame : MonoBehaviour
 
     void TaskOnClick()
     {
-        // Level holds a build index; if it was never saved, GetInt returns 0.
-        SceneManager.LoadScene(PlayerPrefs.GetInt("Level"));
+        // Level holds a build index; if it was never saved, build index 1 loads.
+        SceneManager.LoadScene(PlayerPrefs.GetInt("Level", 1));
         Debug.Log("Game Loaded");
 
         PlayerPrefs.GetInt("Level", 1);

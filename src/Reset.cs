@@ -19,7 +19,7 @@ public class Reset : MonoBehaviour
         // Unpauses first, because timeScale 0 from the pause menu would persist into the loaded
         // scene.
         Time.timeScale = 1f;
-        SceneManager.LoadScene(PlayerPrefs.GetInt("Level"));
+        SceneManager.LoadScene(PlayerPrefs.GetInt("Level", 1));
         Debug.Log("Game Loaded");
         PlayerPrefs.GetInt("Level", 1);
     }

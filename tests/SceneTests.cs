@@ -103,6 +103,12 @@ public class SceneTests : GameTest
     [Fact]
     public void LoadGameAndResetLoadTheSavedLevelAndResetUnpauses()
     {
+        GameObject first = new GameObject("Continue");
+        first.AddComponent<LoadGame>().yourButton = first.AddComponent<Button>();
+        Engine.Frame(Dt);
+        first.GetComponent<Button>().onClick.Invoke();
+        Assert.Equal("MainMenu", Active);
+
         PlayerPrefs.SetInt("Level", 2);
         GameObject load = new GameObject("Continue");
         load.AddComponent<LoadGame>().yourButton = load.AddComponent<Button>();
