@@ -20,7 +20,7 @@ public class ParentToPlatform : MonoBehaviour
 
     void OnTriggerExit()
     {
-        transform.parent = null;
+        player.transform.parent = null;
     }
 
 }

@@ -247,6 +247,8 @@ public class WorldTests : GameTest
         ride.gameObject.SendMessage("OnTriggerEnter");
         platform.transform.position = new Vector3(2f, 0f, 0f);
         Near(new Vector3(2f, 1f, 0f), player.transform.position);
+        ride.gameObject.SendMessage("OnTriggerExit");
+        Assert.Null(player.transform.parent);
         body.SendMessage("OnCollisionEnter", new Collision(bullet));
         Assert.True(rigidbody.velocity.x > 0f);
         Near(Vector3.zero, new Vector3(0f, rigidbody.velocity.y, rigidbody.velocity.z));
