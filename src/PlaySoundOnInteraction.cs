@@ -5,11 +5,29 @@ public class PlaySoundOnInteraction : MonoBehaviour
 
 
     public string colliderName;
+    bool playerInside;
 
     void OnTriggerStay(Collider colliderName)
     {
+        // Physics steps don't come every frame, so this only notes the Player and Update reads E.
+        if (colliderName.gameObject.CompareTag("Player"))
+        {
+            playerInside = true;
+        }
+    }
+
+    void OnTriggerExit(Collider colliderName)
+    {
+        if (colliderName.gameObject.CompareTag("Player"))
+        {
+            playerInside = false;
+        }
+    }
+
+    void Update()
+    {
         // Only when a Player-tagged collider is inside and E is released.
-        if (colliderName.gameObject.CompareTag("Player") && Input.GetKeyUp(KeyCode.E))
+        if (playerInside && Input.GetKeyUp(KeyCode.E))
         {
             gameObject.GetComponent<AudioSource>().Play();
         }

@@ -7,11 +7,29 @@ public class UIAppear : MonoBehaviour
 
 	[SerializeField]
 	public RawImage customImage;
+	private bool playerInside;
 
 	private void OnTriggerStay(Collider colliderName)
 	{
+		// Physics steps don't come every frame, so this only notes the Player and Update reads E.
+		if (colliderName.gameObject.CompareTag("Player"))
+		{
+			this.playerInside = true;
+		}
+	}
+
+	private void OnTriggerExit(Collider colliderName)
+	{
+		if (colliderName.gameObject.CompareTag("Player"))
+		{
+			this.playerInside = false;
+		}
+	}
+
+	private void Update()
+	{
 		// The image appears only when E is released while a Player-tagged collider stays inside.
-		if (colliderName.gameObject.CompareTag("Player") && Input.GetKeyUp(KeyCode.E))
+		if (this.playerInside && Input.GetKeyUp(KeyCode.E))
 		{
 			this.customImage.enabled = true;
 		}

@@ -176,21 +176,23 @@ public class SceneTests : GameTest
         Collider playerCollider = player.AddComponent<BoxCollider>();
         Collider other = new GameObject("Crate").AddComponent<BoxCollider>();
 
-        // SceneChange: a Player-tagged collider inside and E released, with its sound.
+        // SceneChange: E released while a Player-tagged collider is inside, with its sound; the
+        // release comes in a frame with no physics message.
         GameObject exit = new GameObject("Exit");
         AudioSource exitSound = exit.AddComponent<AudioSource>();
         exitSound.clip = Clip("Exit");
         exit.AddComponent<SceneChange>().destinationScene = "Level1";
-        Input.SetKey(KeyCode.E, true);
-        Engine.Frame(Dt);
-        Stay(exit, playerCollider);
-        Input.SetKey(KeyCode.E, false);
-        Engine.Frame(Dt);
         Stay(exit, other);
+        Press(KeyCode.E);
         Assert.Null(FindFader());
+        Engine.Frame(Dt);
         Stay(exit, playerCollider);
+        Press(KeyCode.E);
         Assert.Equal("Level1", FindFader().fadeScene);
         Assert.Equal(new[] { exitSound.clip }, exitSound.played);
+        exit.SendMessage("OnTriggerExit", playerCollider);
+        Press(KeyCode.E);
+        Assert.Single(exitSound.played);
 
         // SceneChangeOnCollision: any entry; the collider goes off and Transition plays.
         Engine.Reset();

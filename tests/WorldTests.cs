@@ -188,18 +188,20 @@ public class WorldTests : GameTest
         note.AddComponent<UIAppear>().customImage = image;
         GameObject[] triggers = { radio, door, note };
 
-        Press(KeyCode.E);
         foreach (GameObject t in triggers)
         {
             t.SendMessage("OnTriggerStay", other);
         }
+        Press(KeyCode.E);
         Assert.Empty(radioSound.played);
         Assert.Empty(doorSound.played);
         Assert.False(image.enabled);
+        Engine.Frame(Dt);
         foreach (GameObject t in triggers)
         {
             t.SendMessage("OnTriggerStay", player);
         }
+        Press(KeyCode.E);
         Assert.Single(radioSound.played);
         Assert.Single(doorSound.played);
         Assert.True(image.enabled);
