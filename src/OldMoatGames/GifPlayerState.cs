@@ -1,4 +1,4 @@
-namespace ValneNix
+namespace OldMoatGames
 {
 	/// <summary>
 	/// Values follow declaration order; PreProcessing is zero, so it is the default.

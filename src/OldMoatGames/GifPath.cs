@@ -1,20 +1,14 @@
-namespace JalreLio.RetroTVFX
+namespace OldMoatGames
 {
 	/// <summary>
 	/// Underlying values follow declaration order, so reordering changes stored selections.
 	/// </summary>
-	public enum VideoType
+	public enum GifPath
 	{
-		RF,
+		StreamingAssetsPath,
 
-		Composite,
+		PersistentDataPath,
 
-		SVideo,
-
-		Component,
-
-		VGA,
-
-		VGAFast
+		TemporaryCachePath
 	}
 }

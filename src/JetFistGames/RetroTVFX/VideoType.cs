@@ -1,14 +1,20 @@
-namespace ValneNix
+namespace JetFistGames.RetroTVFX
 {
 	/// <summary>
 	/// Underlying values follow declaration order, so reordering changes stored selections.
 	/// </summary>
-	public enum GifPath
+	public enum VideoType
 	{
-		StreamingAssetsPath,
+		RF,
 
-		PersistentDataPath,
+		Composite,
 
-		TemporaryCachePath
+		SVideo,
+
+		Component,
+
+		VGA,
+
+		VGAFast
 	}
 }
