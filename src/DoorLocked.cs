@@ -4,18 +4,18 @@ public class DoorLocked : MonoBehaviour
 {
     bool playerInside;
 
-    void OnTriggerStay(Collider DoorTrigger)
+    void OnTriggerStay(Collider other)
     {
         // Physics steps don't come every frame, so this only notes the Player and Update reads E.
-        if (DoorTrigger.gameObject.CompareTag("Player"))
+        if (other.gameObject.CompareTag("Player"))
         {
             playerInside = true;
         }
     }
 
-    void OnTriggerExit(Collider DoorTrigger)
+    void OnTriggerExit(Collider other)
     {
-        if (DoorTrigger.gameObject.CompareTag("Player"))
+        if (other.gameObject.CompareTag("Player"))
         {
             playerInside = false;
         }

@@ -6,18 +6,18 @@ public class SceneChange : MonoBehaviour
     public string destinationScene;
     bool playerInside;
 
-    void OnTriggerStay(Collider colliderName)
+    void OnTriggerStay(Collider other)
     {
         // Physics steps don't come every frame, so this only notes the Player and Update reads E.
-        if (colliderName.gameObject.CompareTag("Player"))
+        if (other.gameObject.CompareTag("Player"))
         {
             playerInside = true;
         }
     }
 
-    void OnTriggerExit(Collider colliderName)
+    void OnTriggerExit(Collider other)
     {
-        if (colliderName.gameObject.CompareTag("Player"))
+        if (other.gameObject.CompareTag("Player"))
         {
             playerInside = false;
         }

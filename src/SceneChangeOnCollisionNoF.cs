@@ -10,7 +10,7 @@ public class SceneChangeOnCollisionNoF : MonoBehaviour
     /// <summary>
     /// Any collider entering the trigger loads the scene, not only the player.
     /// </summary>
-    void OnTriggerEnter(Collider m_collider)
+    void OnTriggerEnter(Collider other)
     {
         SceneManager.LoadScene(destinationScene);
     }

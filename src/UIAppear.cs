@@ -9,18 +9,18 @@ public class UIAppear : MonoBehaviour
 	public RawImage customImage;
 	private bool playerInside;
 
-	private void OnTriggerStay(Collider colliderName)
+	private void OnTriggerStay(Collider other)
 	{
 		// Physics steps don't come every frame, so this only notes the Player and Update reads E.
-		if (colliderName.gameObject.CompareTag("Player"))
+		if (other.gameObject.CompareTag("Player"))
 		{
 			this.playerInside = true;
 		}
 	}
 
-	private void OnTriggerExit(Collider colliderName)
+	private void OnTriggerExit(Collider other)
 	{
-		if (colliderName.gameObject.CompareTag("Player"))
+		if (other.gameObject.CompareTag("Player"))
 		{
 			this.playerInside = false;
 		}
