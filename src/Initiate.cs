@@ -8,10 +8,10 @@ public static class Initiate
 		GameObject gameObject = new GameObject();
 		gameObject.name = "Fader";
 		gameObject.AddComponent<Fader>();
-		Fader component = gameObject.GetComponent<Fader>();
-		component.fadeDamp = damp;
-		component.fadeScene = scene;
-		component.fadeColor = col;
-		component.start = true;
+		Fader fader = gameObject.GetComponent<Fader>();
+		fader.fadeDamp = damp;
+		fader.fadeScene = scene;
+		fader.fadeColor = col;
+		fader.start = true;
 	}
 }

@@ -19,20 +19,20 @@ public class SmoothFollow1 : MonoBehaviour
 		{
 			return;
 		}
-		float y = this.target.eulerAngles.y;
-		float num = this.target.position.y + this.height;
-		float num2 = base.transform.eulerAngles.y;
-		float num3 = base.transform.position.y;
+		float wantedRotationAngle = this.target.eulerAngles.y;
+		float wantedHeight = this.target.position.y + this.height;
+		float currentRotationAngle = transform.eulerAngles.y;
+		float currentHeight = transform.position.y;
 		// Damping times deltaTime is the fraction moved per frame, e.g. 3 at 60 fps moves 5%
 		// toward the target yaw.
-		num2 = Mathf.LerpAngle(num2, y, this.rotationDamping * Time.deltaTime);
-		num3 = Mathf.Lerp(num3, num, this.heightDamping * Time.deltaTime);
-		Quaternion rotation = Quaternion.Euler(0f, num2, 0f);
+		currentRotationAngle = Mathf.LerpAngle(currentRotationAngle, wantedRotationAngle, this.rotationDamping * Time.deltaTime);
+		currentHeight = Mathf.Lerp(currentHeight, wantedHeight, this.heightDamping * Time.deltaTime);
+		Quaternion rotation = Quaternion.Euler(0f, currentRotationAngle, 0f);
 		// Start at the target, step back by distance along the damped yaw, then put in the damped
 		// height.
 		base.transform.position = this.target.position;
 		base.transform.position -= rotation * Vector3.forward * this.distance;
-		base.transform.position = new Vector3(base.transform.position.x, num3, base.transform.position.z);
+		base.transform.position = new Vector3(base.transform.position.x, currentHeight, base.transform.position.z);
 		base.transform.LookAt(this.target);
 	}
 }

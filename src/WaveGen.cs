@@ -20,17 +20,17 @@ public class WaveGen : MonoBehaviour
 		{
 			this.baseHeight = mesh.vertices;
 		}
-		Vector3[] array = new Vector3[this.baseHeight.Length];
-		for (int i = 0; i < array.Length; i++)
+		Vector3[] vertices = new Vector3[this.baseHeight.Length];
+		for (int i = 0; i < vertices.Length; i++)
 		{
-			Vector3 vector = this.baseHeight[i];
-			vector.y += Mathf.Sin(Time.time * this.speed + this.baseHeight[i].x + this.baseHeight[i].y + this.baseHeight[i].z) * this.scale;
+			Vector3 vertex = this.baseHeight[i];
+			vertex.y += Mathf.Sin(Time.time * this.speed + this.baseHeight[i].x + this.baseHeight[i].y + this.baseHeight[i].z) * this.scale;
 			// Perlin noise adds roughly 0 to noiseStrength upward, so the surface rises on
 			// average.
-			vector.y += Mathf.PerlinNoise(this.baseHeight[i].x + this.noiseWalk, this.baseHeight[i].y + Mathf.Sin(Time.time * 0.1f)) * this.noiseStrength;
-			array[i] = vector;
+			vertex.y += Mathf.PerlinNoise(this.baseHeight[i].x + this.noiseWalk, this.baseHeight[i].y + Mathf.Sin(Time.time * 0.1f)) * this.noiseStrength;
+			vertices[i] = vertex;
 		}
-		mesh.vertices = array;
+		mesh.vertices = vertices;
 		mesh.RecalculateNormals();
 	}
 }
