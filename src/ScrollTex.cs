@@ -11,6 +11,6 @@ public class ScrollTex : MonoBehaviour
 		// Offset follows scaled time, so scrolling stops while timeScale is zero.
 		float x = Time.time * this.ScrollX;
 		float y = Time.time * this.ScrollY;
-		base.GetComponent<Renderer>().material.mainTextureOffset = new Vector2(x, y);
+		GetComponent<Renderer>().material.mainTextureOffset = new Vector2(x, y);
 	}
 }

@@ -11,6 +11,6 @@ public class ScrollTex1 : MonoBehaviour
 		// Unscaled time keeps scrolling even while timeScale is zero or slowed.
 		float x = Time.unscaledTime * this.ScrollX;
 		float y = Time.unscaledTime * this.ScrollY;
-		base.GetComponent<Renderer>().material.mainTextureOffset = new Vector2(x, y);
+		GetComponent<Renderer>().material.mainTextureOffset = new Vector2(x, y);
 	}
 }

@@ -30,9 +30,9 @@ public class SmoothFollow1 : MonoBehaviour
 		Quaternion rotation = Quaternion.Euler(0f, currentRotationAngle, 0f);
 		// Start at the target, step back by distance along the damped yaw, then put in the damped
 		// height.
-		base.transform.position = this.target.position;
-		base.transform.position -= rotation * Vector3.forward * this.distance;
-		base.transform.position = new Vector3(base.transform.position.x, currentHeight, base.transform.position.z);
-		base.transform.LookAt(this.target);
+		transform.position = this.target.position;
+		transform.position -= rotation * Vector3.forward * this.distance;
+		transform.position = new Vector3(transform.position.x, currentHeight, transform.position.z);
+		transform.LookAt(this.target);
 	}
 }

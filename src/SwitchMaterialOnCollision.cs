@@ -12,7 +12,7 @@ public class SwitchMaterialOnCollision : MonoBehaviour
 
 	private void Start()
 	{
-		this.audioSource = base.GetComponent<AudioSource>();
+		this.audioSource = GetComponent<AudioSource>();
 		this.soundPlayed = false;
 	}
 
@@ -23,7 +23,7 @@ public class SwitchMaterialOnCollision : MonoBehaviour
 	private void OnTriggerEnter()
 	{
 		// The texture is set on every entry; the sound plays only on the first.
-		base.GetComponent<Renderer>().material.mainTexture = this.texSwitch;
+		GetComponent<Renderer>().material.mainTexture = this.texSwitch;
 		if (!this.soundPlayed)
 		{
 			this.audioSource.PlayOneShot(this.switchSound, 0.8f);

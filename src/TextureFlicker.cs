@@ -18,8 +18,8 @@ public class TextureFlicker : MonoBehaviour
 
 	private void Start()
 	{
-		this.audioSource = base.GetComponent<AudioSource>();
-		base.StartCoroutine(this.BlinkTex());
+		this.audioSource = GetComponent<AudioSource>();
+		StartCoroutine(this.BlinkTex());
 	}
 
 	/// <summary>
@@ -31,10 +31,10 @@ public class TextureFlicker : MonoBehaviour
 		yield return new WaitForSeconds(this.timeBeforeFlash);
 		while (true)
 		{
-			base.GetComponent<Renderer>().material.mainTexture = this.baseTex;
+			GetComponent<Renderer>().material.mainTexture = this.baseTex;
 			this.audioSource.PlayOneShot(this.switchSound, 0.8f);
 			yield return new WaitForSeconds(this.timeBetween);
-			base.GetComponent<Renderer>().material.mainTexture = this.tex2;
+			GetComponent<Renderer>().material.mainTexture = this.tex2;
 			this.audioSource.PlayOneShot(this.switchSound, 0.8f);
 			yield return new WaitForSeconds(this.timeBetween);
 		}

@@ -11,32 +11,32 @@ public class TriangleExplosion : MonoBehaviour
 	/// </summary>
 	public IEnumerator SplitMesh(bool destroy)
 	{
-		if (base.GetComponent<MeshFilter>() == null || base.GetComponent<SkinnedMeshRenderer>() == null)
+		if (GetComponent<MeshFilter>() == null || GetComponent<SkinnedMeshRenderer>() == null)
 		{
 			yield return null;
 		}
-		if (base.GetComponent<Collider>())
+		if (GetComponent<Collider>())
 		{
-			base.GetComponent<Collider>().enabled = false;
+			GetComponent<Collider>().enabled = false;
 		}
 		Mesh M = new Mesh();
-		if (base.GetComponent<MeshFilter>())
+		if (GetComponent<MeshFilter>())
 		{
 			// MeshFilter.mesh returns an instance copy; the skinned branch reads the shared mesh.
-			M = base.GetComponent<MeshFilter>().mesh;
+			M = GetComponent<MeshFilter>().mesh;
 		}
-		else if (base.GetComponent<SkinnedMeshRenderer>())
+		else if (GetComponent<SkinnedMeshRenderer>())
 		{
-			M = base.GetComponent<SkinnedMeshRenderer>().sharedMesh;
+			M = GetComponent<SkinnedMeshRenderer>().sharedMesh;
 		}
 		Material[] materials = new Material[0];
-		if (base.GetComponent<MeshRenderer>())
+		if (GetComponent<MeshRenderer>())
 		{
-			materials = base.GetComponent<MeshRenderer>().materials;
+			materials = GetComponent<MeshRenderer>().materials;
 		}
-		else if (base.GetComponent<SkinnedMeshRenderer>())
+		else if (GetComponent<SkinnedMeshRenderer>())
 		{
-			materials = base.GetComponent<SkinnedMeshRenderer>().materials;
+			materials = GetComponent<SkinnedMeshRenderer>().materials;
 		}
 		// Read each array once, because Mesh property getters return a new copy on every access.
 		Vector3[] verts = M.vertices;
@@ -84,8 +84,8 @@ public class TriangleExplosion : MonoBehaviour
 				};
 				GameObject triangle = new GameObject("Triangle " + i / 3);
 				triangle.layer = LayerMask.NameToLayer("Particle");
-				triangle.transform.position = base.transform.position;
-				triangle.transform.rotation = base.transform.rotation;
+				triangle.transform.position = transform.position;
+				triangle.transform.rotation = transform.rotation;
 				// The submesh index picks the material, so there must be at least subMeshCount
 				// materials.
 				triangle.AddComponent<MeshRenderer>().material = materials[submesh];
@@ -93,16 +93,16 @@ public class TriangleExplosion : MonoBehaviour
 				triangle.AddComponent<BoxCollider>();
 				// The push origin varies by up to 0.5 on each side horizontally and 0 to 0.5
 				// upward.
-				Vector3 explosionPos = new Vector3(base.transform.position.x + UnityEngine.Random.Range(-0.5f, 0.5f), base.transform.position.y + UnityEngine.Random.Range(0f, 0.5f), base.transform.position.z + UnityEngine.Random.Range(-0.5f, 0.5f));
+				Vector3 explosionPos = new Vector3(transform.position.x + UnityEngine.Random.Range(-0.5f, 0.5f), transform.position.y + UnityEngine.Random.Range(0f, 0.5f), transform.position.z + UnityEngine.Random.Range(-0.5f, 0.5f));
 				triangle.AddComponent<Rigidbody>().AddExplosionForce((float)UnityEngine.Random.Range(300, 500), explosionPos, 5f);
 				// Each piece is destroyed after 5 to 10 seconds.
 				UnityEngine.Object.Destroy(triangle, 5f + UnityEngine.Random.Range(0f, 5f));
 			}
 		}
-		base.GetComponent<Renderer>().enabled = false;
+		GetComponent<Renderer>().enabled = false;
 		if (destroy)
 		{
-			UnityEngine.Object.Destroy(base.gameObject);
+			UnityEngine.Object.Destroy(gameObject);
 		}
 		yield break;
 	}

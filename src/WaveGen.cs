@@ -14,7 +14,7 @@ public class WaveGen : MonoBehaviour
 
 	private void Update()
 	{
-		Mesh mesh = base.GetComponent<MeshFilter>().mesh;
+		Mesh mesh = GetComponent<MeshFilter>().mesh;
 		// The original vertices are stored once, so offsets never build up across frames.
 		if (this.baseHeight == null)
 		{
