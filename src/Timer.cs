@@ -19,18 +19,10 @@ public class Timer : MonoBehaviour
 	public void UpdateTimerUI()
 	{
 		this.secondsCount += Time.deltaTime;
-		this.timerText.text = string.Concat(new object[]
-		{
-			this.hourCount,
-			"h:",
-			this.minuteCount,
-			"m:",
-			(int)this.secondsCount,
-			"s"
-		});
+		this.timerText.text = this.hourCount + "h:" + this.minuteCount + "m:" + (int)this.secondsCount + "s";
 		// Seconds roll into minutes at 60 and minutes into hours at 60; the return puts off the
 		// hour check to a later frame.
-		if ((double)this.secondsCount >= 60.0)
+		if (this.secondsCount >= 60f)
 		{
 			this.minuteCount++;
 			this.secondsCount = 0f;

@@ -48,18 +48,8 @@ public class TriangleExplosion : MonoBehaviour
 			// Indices come in groups of three; each group becomes its own three-vertex mesh.
 			for (int i = 0; i < indices.Length; i += 3)
 			{
-				Vector3[] newVerts = new Vector3[]
-				{
-					default(Vector3),
-					default(Vector3),
-					default(Vector3)
-				};
-				Vector3[] newNormals = new Vector3[]
-				{
-					default(Vector3),
-					default(Vector3),
-					default(Vector3)
-				};
+				Vector3[] newVerts = new Vector3[3];
+				Vector3[] newNormals = new Vector3[3];
 				Vector2[] newUvs = new Vector2[3];
 				for (int j = 0; j < 3; j++)
 				{
@@ -94,16 +84,15 @@ public class TriangleExplosion : MonoBehaviour
 				// The push origin varies by up to 0.5 on each side horizontally and 0 to 0.5
 				// upward.
 				Vector3 explosionPos = new Vector3(transform.position.x + UnityEngine.Random.Range(-0.5f, 0.5f), transform.position.y + UnityEngine.Random.Range(0f, 0.5f), transform.position.z + UnityEngine.Random.Range(-0.5f, 0.5f));
-				triangle.AddComponent<Rigidbody>().AddExplosionForce((float)UnityEngine.Random.Range(300, 500), explosionPos, 5f);
+				triangle.AddComponent<Rigidbody>().AddExplosionForce(UnityEngine.Random.Range(300, 500), explosionPos, 5f);
 				// Each piece is destroyed after 5 to 10 seconds.
-				UnityEngine.Object.Destroy(triangle, 5f + UnityEngine.Random.Range(0f, 5f));
+				Destroy(triangle, 5f + UnityEngine.Random.Range(0f, 5f));
 			}
 		}
 		GetComponent<Renderer>().enabled = false;
 		if (destroy)
 		{
-			UnityEngine.Object.Destroy(gameObject);
+			Destroy(gameObject);
 		}
-		yield break;
 	}
 }
