@@ -4,7 +4,7 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// Jobs 1 and 2: level dialogue and the level 13 counter, and the coroutine rules they rest on.
+/// Level dialogue and the level 13 counter, and the coroutine rules they rest on.
 /// </summary>
 public class DialogueTests : GameTest
 {

@@ -7,7 +7,7 @@ using UnityStandardAssets.Characters.FirstPerson;
 using Xunit;
 
 /// <summary>
-/// Jobs 8, 9, 10 and 17: the pause menu, the menu screens, keyboard-only menus and HUD readouts.
+/// The pause menu, the menu screens, keyboard-only menus and HUD readouts.
 /// </summary>
 public class MenuTests : GameTest
 {

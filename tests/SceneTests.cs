@@ -5,7 +5,7 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// Jobs 3 to 7: the memory card screen, saving, continue and retry, fades and plain scene changes.
+/// The memory card screen, saving, continue and retry, fades and plain scene changes.
 /// </summary>
 public class SceneTests : GameTest
 {

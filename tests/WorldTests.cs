@@ -4,7 +4,7 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// Jobs 11 to 16: the frame rate readout, the first-person view, chasers, pickups and
+/// The frame rate readout, the first-person view, chasers, pickups and
 /// interactions, visual effects and game settings.
 /// </summary>
 public class WorldTests : GameTest
