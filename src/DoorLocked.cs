@@ -1,25 +1,7 @@
 using UnityEngine;
 
-public class DoorLocked : MonoBehaviour
+public class DoorLocked : PlayerTrigger
 {
-    bool playerInside;
-
-    void OnTriggerStay(Collider other)
-    {
-        // Physics steps don't come every frame, so this only notes the Player and Update reads E.
-        if (other.gameObject.CompareTag("Player"))
-        {
-            playerInside = true;
-        }
-    }
-
-    void OnTriggerExit(Collider other)
-    {
-        if (other.gameObject.CompareTag("Player"))
-        {
-            playerInside = false;
-        }
-    }
 
     void Update()
     {

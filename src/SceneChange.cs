@@ -1,27 +1,9 @@
 using UnityEngine;
 
-public class SceneChange : MonoBehaviour
+public class SceneChange : PlayerTrigger
 {
     public string colliderName;
     public string destinationScene;
-    bool playerInside;
-
-    void OnTriggerStay(Collider other)
-    {
-        // Physics steps don't come every frame, so this only notes the Player and Update reads E.
-        if (other.gameObject.CompareTag("Player"))
-        {
-            playerInside = true;
-        }
-    }
-
-    void OnTriggerExit(Collider other)
-    {
-        if (other.gameObject.CompareTag("Player"))
-        {
-            playerInside = false;
-        }
-    }
 
     void Update()
     {

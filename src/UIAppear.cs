@@ -1,30 +1,12 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-public class UIAppear : MonoBehaviour
+public class UIAppear : PlayerTrigger
 {
 	public string colliderName;
 
 	[SerializeField]
 	public RawImage customImage;
-	private bool playerInside;
-
-	private void OnTriggerStay(Collider other)
-	{
-		// Physics steps don't come every frame, so this only notes the Player and Update reads E.
-		if (other.gameObject.CompareTag("Player"))
-		{
-			this.playerInside = true;
-		}
-	}
-
-	private void OnTriggerExit(Collider other)
-	{
-		if (other.gameObject.CompareTag("Player"))
-		{
-			this.playerInside = false;
-		}
-	}
 
 	private void Update()
 	{
